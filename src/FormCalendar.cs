@@ -427,6 +427,7 @@ namespace ExcelAddInCalendar
 			}
 			if (MessageBox.Show("Файла ресурса не найдено\nСоздать файл?", "Внимание !!!", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 			{
+				Directory.CreateDirectory(dir + "\\Resources\\");
 				System.IO.File.WriteAllText(fileInfo.FullName, "", System.Text.Encoding.UTF8);
 				System.Diagnostics.Process.Start(fileInfo.FullName);
 			}
