@@ -170,8 +170,7 @@ namespace ExcelAddInCalendar
 						{
 							list.Add(comb_text.GetItemText(comb_text.Items[i]));
 						}
-						string currentDirectory = System.IO.Directory.GetCurrentDirectory();
-						System.IO.File.WriteAllLines(currentDirectory + "\\Resources\\TextFile.txt", list, System.Text.Encoding.GetEncoding("windows-1251"));
+						System.IO.File.WriteAllLines(dir + "\\Resources\\TextFile.txt", list, System.Text.Encoding.GetEncoding("windows-1251"));
 					}
 				}
 			}
@@ -279,9 +278,6 @@ namespace ExcelAddInCalendar
 					{
 						list.Add(comb_text.GetItemText(comb_text.Items[i]));
 					}
-					// Re-reads the current directory, so the save target can differ from the path
-					// used at startup if the host changed it.
-					dir = System.IO.Directory.GetCurrentDirectory();
 					System.IO.File.WriteAllLines(dir + "\\Resources\\TextFile.txt", list, System.Text.Encoding.GetEncoding("windows-1251"));
 				}
 			}
