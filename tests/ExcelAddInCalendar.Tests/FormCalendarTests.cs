@@ -189,8 +189,13 @@ namespace ExcelAddInCalendar.Tests
 		public void LinkExpandsAndCollapsesTheForm()
 		{
 			Start();
-			form.Activate();
-			Application.DoEvents();
+			// The link acts on the active form; the window manager may still be starting.
+			for (int i = 0; i < 100 && Form.ActiveForm != form; i++)
+			{
+				form.Activate();
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(100);
+			}
 			LinkLabel link = Get<LinkLabel>("linkLb");
 			System.Reflection.MethodInfo click = typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 			click.Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
