@@ -204,8 +204,8 @@ namespace ExcelAddInCalendar
 				}
 				else
 				{
-					Microsoft.Office.Interop.Excel.Range activeCell2 = Globals.ThisAddIn.Application.ActiveCell;
-					activeCell2.Value2 = activeCell2.Value2 + " " + Data2;
+					Microsoft.Office.Interop.Excel.Range activeCell = Globals.ThisAddIn.Application.ActiveCell;
+					activeCell.Value2 = activeCell.Value2 + " " + Data2;
 				}
 			}
 			else if (checkBox.Checked && check_Obed.Checked && !checkBoxDiapazon.Checked)
@@ -216,8 +216,8 @@ namespace ExcelAddInCalendar
 				}
 				else
 				{
-					Microsoft.Office.Interop.Excel.Range activeCell3 = Globals.ThisAddIn.Application.ActiveCell;
-					activeCell3.Value2 = activeCell3.Value2 + " " + Data2 + " " + comb_text.Text;
+					Microsoft.Office.Interop.Excel.Range activeCell = Globals.ThisAddIn.Application.ActiveCell;
+					activeCell.Value2 = activeCell.Value2 + " " + Data2 + " " + comb_text.Text;
 				}
 			}
 			else if (!checkBox.Checked && check_Obed.Checked && !checkBoxDiapazon.Checked)
@@ -228,8 +228,8 @@ namespace ExcelAddInCalendar
 				}
 				else
 				{
-					Microsoft.Office.Interop.Excel.Range activeCell4 = Globals.ThisAddIn.Application.ActiveCell;
-					activeCell4.Value2 = activeCell4.Value2 + " " + Data1 + " " + comb_text.Text;
+					Microsoft.Office.Interop.Excel.Range activeCell = Globals.ThisAddIn.Application.ActiveCell;
+					activeCell.Value2 = activeCell.Value2 + " " + Data1 + " " + comb_text.Text;
 				}
 			}
 			else if (check_Obed.Checked && checkBoxDiapazon.Checked && labelDiapazon.Text != string.Empty)
@@ -240,8 +240,8 @@ namespace ExcelAddInCalendar
 				}
 				else
 				{
-					Microsoft.Office.Interop.Excel.Range activeCell5 = Globals.ThisAddIn.Application.ActiveCell;
-					activeCell5.Value2 = activeCell5.Value2 + " " + labelDiapazon.Text + " " + comb_text.Text;
+					Microsoft.Office.Interop.Excel.Range activeCell = Globals.ThisAddIn.Application.ActiveCell;
+					activeCell.Value2 = activeCell.Value2 + " " + labelDiapazon.Text + " " + comb_text.Text;
 				}
 			}
 			else if (!check_Obed.Checked && checkBoxDiapazon.Checked && labelDiapazon.Text != string.Empty)
@@ -252,8 +252,8 @@ namespace ExcelAddInCalendar
 				}
 				else
 				{
-					Microsoft.Office.Interop.Excel.Range activeCell6 = Globals.ThisAddIn.Application.ActiveCell;
-					activeCell6.Value2 = activeCell6.Value2 + " " + labelDiapazon.Text;
+					Microsoft.Office.Interop.Excel.Range activeCell = Globals.ThisAddIn.Application.ActiveCell;
+					activeCell.Value2 = activeCell.Value2 + " " + labelDiapazon.Text;
 				}
 			}
 			else
@@ -308,8 +308,8 @@ namespace ExcelAddInCalendar
 				}
 				else
 				{
-					Microsoft.Office.Interop.Excel.Range activeCell2 = Globals.ThisAddIn.Application.ActiveCell;
-					activeCell2.Value2 = activeCell2.Value2 + " " + comb_text.Text + " " + Data2;
+					Microsoft.Office.Interop.Excel.Range activeCell = Globals.ThisAddIn.Application.ActiveCell;
+					activeCell.Value2 = activeCell.Value2 + " " + comb_text.Text + " " + Data2;
 				}
 			}
 			else if (!checkBox.Checked && check_Obed.Checked && !checkBoxDiapazon.Checked)
@@ -320,8 +320,8 @@ namespace ExcelAddInCalendar
 				}
 				else
 				{
-					Microsoft.Office.Interop.Excel.Range activeCell3 = Globals.ThisAddIn.Application.ActiveCell;
-					activeCell3.Value2 = activeCell3.Value2 + " " + comb_text.Text + " " + Data1;
+					Microsoft.Office.Interop.Excel.Range activeCell = Globals.ThisAddIn.Application.ActiveCell;
+					activeCell.Value2 = activeCell.Value2 + " " + comb_text.Text + " " + Data1;
 				}
 			}
 			else if (check_Obed.Checked && checkBoxDiapazon.Checked && labelDiapazon.Text != string.Empty)
@@ -332,8 +332,8 @@ namespace ExcelAddInCalendar
 				}
 				else
 				{
-					Microsoft.Office.Interop.Excel.Range activeCell4 = Globals.ThisAddIn.Application.ActiveCell;
-					activeCell4.Value2 = activeCell4.Value2 + " " + comb_text.Text + " " + labelDiapazon.Text;
+					Microsoft.Office.Interop.Excel.Range activeCell = Globals.ThisAddIn.Application.ActiveCell;
+					activeCell.Value2 = activeCell.Value2 + " " + comb_text.Text + " " + labelDiapazon.Text;
 				}
 			}
 			else if (!check_Obed.Checked && checkBoxDiapazon.Checked && labelDiapazon.Text != string.Empty)
@@ -346,8 +346,8 @@ namespace ExcelAddInCalendar
 				}
 				else
 				{
-					Microsoft.Office.Interop.Excel.Range activeCell5 = Globals.ThisAddIn.Application.ActiveCell;
-					activeCell5.Value2 = activeCell5.Value2 + " " + comb_text.Text;
+					Microsoft.Office.Interop.Excel.Range activeCell = Globals.ThisAddIn.Application.ActiveCell;
+					activeCell.Value2 = activeCell.Value2 + " " + comb_text.Text;
 				}
 			}
 			else
