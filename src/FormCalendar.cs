@@ -370,13 +370,13 @@ namespace ExcelAddInCalendar
 			GetArrDate();
 			if (!checkBox.Checked)
 			{
-				start = System.Convert.ToString(dateArr[0].ToShortDateString());
-				end = System.Convert.ToString(dateArr[1].ToShortDateString());
+				start = dateArr[0].ToShortDateString();
+				end = dateArr[1].ToShortDateString();
 			}
 			else
 			{
-				start = System.Convert.ToString(dateArr[0].ToLongDateString());
-				end = System.Convert.ToString(dateArr[1].ToLongDateString());
+				start = dateArr[0].ToLongDateString();
+				end = dateArr[1].ToLongDateString();
 			}
 			// Produces "с A по B " with a trailing space. A and B use the short or long date form
 			// depending on checkBox. For a one-day selection, A and B are the same date.
